@@ -1,0 +1,64 @@
+using System;
+using System.Security.Cryptography;
+using System.Text;
+
+namespace WELNENIX.DRATAFEN.Business.TAE_BUS
+{
+    public class BusSeguridad
+    {
+        private string Llave = "PLACEHOLDER_32_BYTE_AES_KEY_0000";
+        public BusSeguridad()
+        {
+        }
+
+        public string BEncriptar(string dato)
+        {
+            try
+            {
+                Aes aes = Aes.Create();
+
+                var clave = System.Text.Encoding.UTF8.GetBytes(Llave);
+
+                aes.Key = System.Text.Encoding.UTF8.GetBytes(Llave);
+                aes.IV = new byte[16];
+
+                ICryptoTransform criptoTransform = aes.CreateEncryptor(aes.Key, aes.IV);
+                byte[] byte_datost = System.Text.Encoding.UTF8.GetBytes(dato);
+                return Convert.ToBase64String(criptoTransform.TransformFinalBlock(byte_datost, 0, byte_datost.Length));
+            }
+            catch (Exception ex)
+            {
+                ex.Message.ToString();
+                return "Error ";
+            }
+        }
+
+        public string BDesencriptar(string dato)
+        {
+
+            if (dato == null || string.IsNullOrEmpty(dato))
+            {
+                return "0";
+            }
+            else
+            {
+                try
+                {
+                    Aes aes = Aes.Create();
+
+                    aes.Key = System.Text.Encoding.UTF8.GetBytes(Llave);
+                    aes.IV = new byte[16];
+                    ICryptoTransform criptoTransform = aes.CreateDecryptor(aes.Key, aes.IV);
+                    byte[] data_byte = Convert.FromBase64String(dato); ;
+                    byte[] bytes_decryptos = criptoTransform.TransformFinalBlock(data_byte, 0, data_byte.Length);
+                    return System.Text.Encoding.UTF8.GetString(bytes_decryptos);
+                }
+                catch (Exception)
+                {
+                    return "Error: ";
+                }
+            }
+        }
+
+    }
+}

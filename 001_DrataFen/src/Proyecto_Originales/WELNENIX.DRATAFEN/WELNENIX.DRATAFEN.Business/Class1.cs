@@ -1,0 +1,6 @@
+namespace WELNENIX.DRATAFEN.Business
+{
+    public class Class1
+    {
+    }
+}

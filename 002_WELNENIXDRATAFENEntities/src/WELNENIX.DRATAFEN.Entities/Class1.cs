@@ -1,0 +1,6 @@
+namespace WELNENIX.DRATAFEN.Entities
+{
+    public class Class1
+    {
+    }
+}
