@@ -5,7 +5,7 @@ namespace WELNENIX.DRATAFEN.Entities
         public string status { get; set; }
         public int statusCode { get; set; }
         public string message { get; set; }
-        public object data { get; set; }
+        public dynamic data { get; set; }
         public string error { get; set; }
     }
 

@@ -135,7 +135,7 @@ public partial class CambiaPasswordView : ContentPage
 
             }
 
-            Application.Current.MainPage = new NavigationPage(new PrincipalView(tAEB, tAES, entLoginDatos, d.data, entCarriersProductos, activaAI));
+            Application.Current.MainPage = new NavigationPage(new PrincipalView(tAEB, tAES, entLoginDatos, d.data, entCarriersProductos, activaAI, MediaPicker.Default));
 
             activaAI.VMActivaAI(activityICambiaPass, gridCambiaPassActivity, "off");
 

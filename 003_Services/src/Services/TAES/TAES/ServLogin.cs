@@ -1,0 +1,24 @@
+using WELNENIX.DRATAFEN.Entities;
+using WELNENIX.DRATAFEN.Services.ServicesMain;
+
+namespace WELNENIX.DRATAFEN.Services.TAES
+{
+    public class ServLogin
+    {
+        public ServLogin()
+        {
+        }
+
+        public async Task<string> SLogin(string _sUsuario, string _sPassword)
+        {
+            var respuesta = await ServConfiguracion.ClienteAppDESK().viewINFOAsync(ServConfiguracion.key, _sUsuario, _sPassword);
+            return respuesta.Body.viewINFOResult;
+        }
+
+        public async Task<bool> SValidaCambioPassword(string _sUsuario, string _sPassword)
+        {
+            var respuesta = await ServConfiguracion.ClienteAppDESK().reviewAsync(ServConfiguracion.key, _sUsuario, _sPassword);
+            return respuesta.Body.reviewResult == "true";
+        }
+    }
+}

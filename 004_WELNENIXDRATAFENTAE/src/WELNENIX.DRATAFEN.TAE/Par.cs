@@ -1,0 +1,12 @@
+namespace WELNENIX.DRATAFEN.TAE
+{
+    public class Par<T1, T2>
+    {
+        public Par(T1 nombre, T2 valor)
+        {
+            Valor = valor;
+        }
+
+        public T2 Valor { get; }
+    }
+}
