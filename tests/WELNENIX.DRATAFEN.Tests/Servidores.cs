@@ -1,6 +1,7 @@
 using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
+using MauiStub.Telefono;
 using Microsoft.Extensions.DependencyInjection;
 using TaeServidor;
 using WELNENIX.DRATAFEN.Business.TAE_BUS;
@@ -73,7 +74,7 @@ public abstract class PruebaConServidores : IAsyncLifetime
         this.servidores = servidores;
     }
 
-    public async Task InitializeAsync()
+    public virtual async Task InitializeAsync()
     {
         servidor = await ServidorTae.IniciarAsync(Path.Combine(AppContext.BaseDirectory, "datos.json"));
         ServConfiguracion.direccionAppDESK = servidor.Url + "/appDesktop/appDesk.asmx";
@@ -81,8 +82,42 @@ public abstract class PruebaConServidores : IAsyncLifetime
         servicios = MauiProgram.CreateMauiApp().Services;
     }
 
-    public async Task DisposeAsync()
+    public virtual async Task DisposeAsync()
     {
         await servidor.DisposeAsync();
+    }
+}
+
+// The app started as the host starts it, on the phone stand-in, against fresh servers.
+public abstract class PruebaDelTelefono : PruebaConServidores
+{
+    protected Telefono telefono;
+
+    protected PruebaDelTelefono(Servidores servidores) : base(servidores) { }
+
+    public override async Task InitializeAsync()
+    {
+        await base.InitializeAsync();
+        telefono = Telefono.Encender(MauiProgram.CreateMauiApp());
+    }
+
+    public override async Task DisposeAsync()
+    {
+        telefono.Dispose();
+        await base.DisposeAsync();
+    }
+
+    // Runs the commands in order and returns what the phone printed after the last one.
+    protected string Ejecutar(params string[] comandos)
+    {
+        string salida = null;
+        foreach (string comando in comandos)
+            salida = telefono.Ejecutar(comando);
+        return salida;
+    }
+
+    protected string Entrar(string usuario, string password)
+    {
+        return Ejecutar("type entryLoginUsuario " + usuario, "type entryLoginPassword " + password, "tap btnLoginEntrar");
     }
 }
