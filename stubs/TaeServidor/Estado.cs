@@ -7,6 +7,7 @@ using System.Text;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Text.RegularExpressions;
+using WELNENIX.DRATAFEN.Entities.TAEE;
 
 namespace TaeServidor;
 
@@ -191,14 +192,14 @@ sealed class Estado
                 + $"<fecha>{r.Fecha.ToString("yyyy-MM-dd HH:mm:ss", Inv)}</fecha></valor>"));
     }
 
-    RespuestaRecarga Recarga(Peticion p)
+    EntRecarga Recarga(Peticion p)
     {
         var v = Acceso(p, "username");
         string celular = p.Texto("op_account").Trim();
         int np = p.Entero("np");
         var producto = datos.Productos.FirstOrDefault(x => x.sku == p.Texto("skuCode"));
         decimal precio = producto == null ? 0 : decimal.Parse(producto.montoSku, Inv);
-        var r = new RespuestaRecarga { op_account = celular, op_authorization = "", transaction_id = siguienteTransaccion++ };
+        var r = new EntRecarga { op_account = celular, op_authorization = "", transaction_id = siguienteTransaccion++ };
         (r.rcode, r.rcode_description) =
             v == null ? (9, "Usuario o contraseña incorrectos")
             : producto == null ? (2, "El producto (sku) no existe")
@@ -220,7 +221,7 @@ sealed class Estado
             Monto = precio,
             Exitosa = r.rcode == 0,
             Resultado = r.rcode == 0 ? "Exitosa" : r.rcode_description,
-            Folio = r.rcode == 0 ? r.op_authorization : r.transaction_id.ToString(Inv),
+            Folio = r.rcode == 0 ? r.op_authorization : r.transaction_id.ToString(),
         });
         return r;
     }
@@ -234,8 +235,8 @@ sealed class Estado
     {
         public decimal Comision { get; set; }
         public List<Vendedor> Usuarios { get; set; } = new();
-        public List<Producto> Productos { get; set; } = new();
-        public List<TipoDeposito> TiposDeposito { get; set; } = new();
+        public List<EntCarriersProductos> Productos { get; set; } = new();
+        public List<EntDeposito> TiposDeposito { get; set; } = new();
         public List<Concepto> UsosCfdi { get; set; } = new();
         public List<Concepto> FormasPago { get; set; } = new();
     }
@@ -259,56 +260,6 @@ sealed class Estado
         public int Id { get; set; }
         public string Code { get; set; }
         public string Descripcion { get; set; }
-    }
-
-    /// <summary>As the app's EntCarriersProductos (same JSON names).</summary>
-    sealed class Producto
-    {
-        public string id { get; set; }
-        public string Carrier { get; set; }
-        public string productName { get; set; }
-        public string sku { get; set; }
-        public string montoSku { get; set; }
-        public string costo { get; set; }
-        public string accountName { get; set; }
-        public string accountRegex { get; set; }
-        public string amountMin { get; set; }
-        public string amountMax { get; set; }
-        public string service { get; set; }
-        public string FK_carriers { get; set; }
-        public int? OrderCarrier { get; set; }
-        public int? OrderSku { get; set; }
-        public string ActiveCarrier { get; set; }
-        public string informacionGrl { get; set; }
-        public string NombreDatos { get; set; }
-        public int? SubindiceDato { get; set; }
-        public string EtiquetaProducto { get; set; }
-        public int? statusCode { get; set; }
-        public string message { get; set; }
-    }
-
-    /// <summary>As the app's EntDeposito (same JSON names).</summary>
-    sealed class TipoDeposito
-    {
-        public string id_Bancos { get; set; }
-        public string Banco { get; set; }
-        public string TipoBanco { get; set; }
-        public string Placeholder { get; set; }
-        public string Imagen { get; set; }
-        public string IDBancos { get; set; }
-        public string URL { get; set; }
-        public string OrdenTipoDeposito { get; set; }
-        public string OrdenBanco { get; set; }
-    }
-
-    /// <summary>As the app's EntRecarga (same JSON names).</summary>
-    sealed class RespuestaRecarga
-    {
-        public string op_account { get; set; }
-        public string op_authorization { get; set; }
-        public int rcode { get; set; }
-        public string rcode_description { get; set; }
-        public long transaction_id { get; set; }
     }
 
     sealed class Transaccion
