@@ -2,7 +2,6 @@
 // The state in memory (loaded from datos.json) and what each operation does with it.
 
 using System.Globalization;
-using System.Security;
 using System.Text;
 using System.Text.Json;
 using System.Text.Json.Serialization;
@@ -71,7 +70,7 @@ sealed class Estado
     }
 
     string ViewInfo(Peticion p)
-        => Acceso(p) is { } v ? $"<usuario>{X(v.Usuario)}</usuario><nombre>{X(v.Nombre)}</nombre>" : ErrorAcceso;
+        => Acceso(p) is { } v ? $"<usuario>{v.Usuario}</usuario><nombre>{v.Nombre}</nombre>" : ErrorAcceso;
 
     /// <summary>changePASSWORD(_A): null when done, else why not.</summary>
     string CambiaPassword(Peticion p)
@@ -109,7 +108,7 @@ sealed class Estado
     }
 
     string Frecuentes(Peticion p)
-        => Acceso(p) is { } v ? string.Concat(v.Frecuentes.Select(c => $"<valor><cellular>{X(c)}</cellular></valor>")) : ErrorAcceso;
+        => Acceso(p) is { } v ? string.Concat(v.Frecuentes.Select(c => $"<valor><cellular>{c}</cellular></valor>")) : ErrorAcceso;
 
     string IngresaFrecuente(Peticion p)
     {
@@ -124,12 +123,12 @@ sealed class Estado
 
     string Rfcs(Peticion p)
         => Acceso(p) is { } v
-            ? string.Concat(v.Rfcs.Select((rfc, i) => $"<valor><id>{i + 1}</id><rfc>{X(rfc)}</rfc></valor>"))
+            ? string.Concat(v.Rfcs.Select((rfc, i) => $"<valor><id>{i + 1}</id><rfc>{rfc}</rfc></valor>"))
             : ErrorAcceso;
 
     string Catalogo(Peticion p, List<Concepto> filas)
         => Acceso(p) != null
-            ? string.Concat(filas.Select(f => $"<valor><id>{f.Id}</id><code>{X(f.Code)}</code><descripcion>{X(f.Descripcion)}</descripcion></valor>"))
+            ? string.Concat(filas.Select(f => $"<valor><id>{f.Id}</id><code>{f.Code}</code><descripcion>{f.Descripcion}</descripcion></valor>"))
             : ErrorAcceso;
 
     string IngresaRfc(Peticion p)
@@ -148,8 +147,8 @@ sealed class Estado
         if (v == null) return ErrorAcceso;
         var dia = p.Dia("date");
         return string.Concat(v.Depositos.Where(d => d.Fecha.Date == dia).Select(d =>
-            $"<valor><id>{d.Id}</id><monto>{N(d.Monto)}</monto><banco>{X(d.Banco)}</banco><cuenta>{X(d.Cuenta)}</cuenta>"
-            + $"<referencia>{X(d.Referencia)}</referencia><info>{X(d.Info)}</info><estatus>{X(d.Estatus)}</estatus></valor>"));
+            $"<valor><id>{d.Id}</id><monto>{N(d.Monto)}</monto><banco>{d.Banco}</banco><cuenta>{d.Cuenta}</cuenta>"
+            + $"<referencia>{d.Referencia}</referencia><info>{d.Info}</info><estatus>{d.Estatus}</estatus></valor>"));
     }
 
     string IngresaDeposito(Peticion p)
@@ -187,8 +186,8 @@ sealed class Estado
         string celular = p.Texto("cond").Trim();
         return string.Concat(v.Recargas
             .Where(r => r.Fecha.Date >= desde && r.Fecha.Date <= hasta && (celular.Length == 0 || r.Celular == celular))
-            .Select(r => $"<valor><carrier>{X(r.Carrier)}</carrier><celular>{X(r.Celular)}</celular><monto>{N(r.Monto)}</monto>"
-                + $"<resultado>{X(r.Resultado)}</resultado><folio>{X(r.Folio)}</folio>"
+            .Select(r => $"<valor><carrier>{r.Carrier}</carrier><celular>{r.Celular}</celular><monto>{N(r.Monto)}</monto>"
+                + $"<resultado>{r.Resultado}</resultado><folio>{r.Folio}</folio>"
                 + $"<fecha>{r.Fecha.ToString("yyyy-MM-dd HH:mm:ss", Inv)}</fecha></valor>"));
     }
 
@@ -227,7 +226,6 @@ sealed class Estado
     }
 
     static string N(decimal n) => n.ToString("0.00", Inv);
-    static string X(string s) => SecurityElement.Escape(s ?? "");
 
     // ---- datos.json and what is recorded ----
 

@@ -171,17 +171,17 @@ public class TelefonoTests : PruebaDelTelefono
     public async Task Reporte_de_transacciones_busca_por_fecha_y_numero()
     {
         await tAES.IngresaRecarga("demo", "demo1234", "TEL050", "5512345678", "$50", 1234);
-        await tAES.IngresaRecarga("demo", "demo1234", "MOV020", "5587654321", "$20", 1234);
+        await tAES.IngresaRecarga("demo", "demo1234", "ATT020", "5587654321", "$20", 1234);
         Entrar("demo", "demo1234");
         string pantalla = Ejecutar("tap btnPrincipalReporteTransaccion");
         Assert.Contains("· Telcel | 5512345678 | 50.00 | Exitosa", pantalla);
-        Assert.Contains("· Movistar | 5587654321 | 20.00 | Exitosa", pantalla);
+        Assert.Contains("· AT&T | 5587654321 | 20.00 | Exitosa", pantalla);
         pantalla = Ejecutar("type entryReporteTranCelular 5587654321", "tap btnReporteTranBusca");
-        Assert.Contains("· Movistar | 5587654321", pantalla);
+        Assert.Contains("· AT&T | 5587654321", pantalla);
         Assert.DoesNotContain("· Telcel", pantalla);
         pantalla = Ejecutar("date dtpkrReporteTranFecha 2020-01-01", "tap btnReporteTranBusca");
         Assert.Contains("lblReporteEtiqueta: Sin datos que mostrar", pantalla);
-        Assert.DoesNotContain("· Movistar", pantalla);
+        Assert.DoesNotContain("· AT&T", pantalla);
         Assert.StartsWith("== PrincipalView", Ejecutar("tap btnReporteTranVolver"));
     }
 
