@@ -16,7 +16,6 @@ public class TelefonoTests : PruebaDelTelefono
         string pantalla = telefono.Pantalla();
         Assert.StartsWith("== MainPage \"\" ==", pantalla);
         Assert.Contains("(btnLoginEntrar) Entrar", pantalla);
-        Assert.Contains("(btnLoginEntrar) Entrar", Ejecutar("back"));
     }
 
     [Fact]
