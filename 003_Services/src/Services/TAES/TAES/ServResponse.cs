@@ -80,12 +80,12 @@ namespace WELNENIX.DRATAFEN.Services.TAES
             };
         }
 
-        public GenericReponseString SRespuestas(string _sRespuesta)
+        internal GenericReponseString SRespuestas(string _sRespuesta)
         {
             return _sRespuesta.StartsWith("<error>") ? SError400s(SError(_sRespuesta)) : SSuccess200s(_sRespuesta);
         }
 
-        public GenericReponse SRespuestad(string _sRespuesta)
+        internal GenericReponse SRespuestad(string _sRespuesta)
         {
             return _sRespuesta.StartsWith("<error>") ? SError400d(SError(_sRespuesta)) : SSuccess200d(_sRespuesta);
         }
