@@ -132,7 +132,6 @@ namespace Microsoft.Maui.Controls
 
     public sealed class Binding : BindingBase
     {
-        public Binding() { }
         public Binding(string path) { Path = path; }
         public string Path { get; set; }
 
@@ -291,7 +290,6 @@ namespace Microsoft.Maui.Controls
         protected Layout() { _children = new ListaHijos(this); }
 
         public IList<View> Children => _children;
-        public void Add(View child) => _children.Add(child);
 
         internal override IEnumerable<Element> Hijos() => _children;
 
