@@ -1,4 +1,5 @@
 using System.Net;
+using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using MauiStub.Telefono;
 using WELNENIX.DRATAFEN.Entities;
@@ -29,6 +30,14 @@ public class CapasTests : PruebaConServidores
         Assert.Equal("$1,000.00", saldo.data);
         Assert.Equal("$1,000.00", EntSaldoPrincipal.SaldoPrincipal);
         Assert.Equal(400, (await tAEB.Saldo("prueba1", "mala")).statusCode);
+        Assert.Equal(0, ConexionesAbiertas());
+    }
+
+    // Connections that the app still holds open to the stand-in back office.
+    private int ConexionesAbiertas()
+    {
+        int puerto = new Uri(servidor.Url).Port;
+        return IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections().Count(c => c.RemoteEndPoint.Port == puerto && c.State == TcpState.Established);
     }
 
     [Fact]
@@ -65,6 +74,7 @@ public class CapasTests : PruebaConServidores
         Assert.Equal("Telcel", Assert.Single(reporte).carrier);
         Assert.Equal(entRecarga.op_authorization, reporte[0].folio);
         Assert.Equal(400, (await tAEB.ReporteTransacciones("prueba3", "clave1234", DateTime.Now, "5500000000")).statusCode);
+        Assert.Equal(0, ConexionesAbiertas());
 
         string[] corte = tAEB.LimpiaSOAP(await tAES.Balance("prueba3", "clave1234"), new[] { "fecha", "0balanceinicial", "compras", "comisioncompras", "recargas", "actbalance" });
         Assert.Equal(new[] { DateTime.Now.ToString("dd/MM/yyyy"), "1000.00", "0.00", "0.00", "50.00", "950.00" }, corte);

@@ -11,7 +11,8 @@ namespace WELNENIX.DRATAFEN.Services.TAES
 
         public async Task<string> SBalance(string _sUsuario, string _sPassword)
         {
-            var respuesta = await ServConfiguracion.ClienteAppDESK().getBALANCESAsync(_sUsuario, _sPassword, "", ServConfiguracion.key);
+            await using var cliente = ServConfiguracion.ClienteAppDESK();
+            var respuesta = await cliente.getBALANCESAsync(_sUsuario, _sPassword, "", ServConfiguracion.key);
             return respuesta.Body.getBALANCESResult;
         }
     }

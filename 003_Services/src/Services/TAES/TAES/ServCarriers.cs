@@ -12,7 +12,8 @@ namespace WELNENIX.DRATAFEN.Services.TAES
 
         public async Task<List<EntCarriersProductos>> SGetCarrierProductos(string _sUsuario, string _sPassword)
         {
-            var respuesta = await ServConfiguracion.ClienteNetPay().GetCarriersAAsync(_sUsuario, _sPassword);
+            await using var cliente = ServConfiguracion.ClienteNetPay();
+            var respuesta = await cliente.GetCarriersAAsync(_sUsuario, _sPassword);
             return JsonSerializer.Deserialize<List<EntCarriersProductos>>(respuesta.Body.GetCarriersAResult);
         }
     }

@@ -17,19 +17,22 @@ namespace WELNENIX.DRATAFEN.Services.TAES
 
         public async Task<List<EntDeposito>?> SDepositos(string _sUsuario, string _sPassword)
         {
-            var respuesta = await ServConfiguracion.ClienteNetPay().GetBankAAsync(_sUsuario, _sPassword);
+            await using var cliente = ServConfiguracion.ClienteNetPay();
+            var respuesta = await cliente.GetBankAAsync(_sUsuario, _sPassword);
             return JsonSerializer.Deserialize<List<EntDeposito>>(respuesta.Body.GetBankAResult);
         }
 
         public async Task<GenericReponseString> SReporteDeposito(string _sUsuario, string _sPassword, DateTime _dFecha)
         {
-            var respuesta = await ServConfiguracion.ClienteAppDESK().shPAYNAsync(ServConfiguracion.key, _sUsuario, _sPassword, "", _dFecha);
+            await using var cliente = ServConfiguracion.ClienteAppDESK();
+            var respuesta = await cliente.shPAYNAsync(ServConfiguracion.key, _sUsuario, _sPassword, "", _dFecha);
             return servResponse.SRespuestas(respuesta.Body.shPAYNResult ?? "");
         }
 
         public async Task<GenericReponse> SIngresaDeposito(string _sUsuario, string _sPassword, string _sReferencia, string _sMonto, string _sBanco, DateTime _dFecha, string _sHoraPago, string _sRuta, bool _bCheckRFC, int _iRFC, int _iCFDI, int _iFormaPago)
         {
-            var respuesta = await ServConfiguracion.ClienteAppDESK().regPAY3Async(_sUsuario, _sPassword, ServConfiguracion.key, "", int.Parse(_sBanco), _sReferencia, int.Parse(_sMonto), _dFecha.ToString("yyyy-MM-dd") + " " + _sHoraPago, _sRuta, _bCheckRFC, _iRFC, _iCFDI, _iFormaPago);
+            await using var cliente = ServConfiguracion.ClienteAppDESK();
+            var respuesta = await cliente.regPAY3Async(_sUsuario, _sPassword, ServConfiguracion.key, "", int.Parse(_sBanco), _sReferencia, int.Parse(_sMonto), _dFecha.ToString("yyyy-MM-dd") + " " + _sHoraPago, _sRuta, _bCheckRFC, _iRFC, _iCFDI, _iFormaPago);
             return servResponse.SRespuestad(respuesta.Body.regPAY3Result);
         }
 

@@ -14,7 +14,8 @@ namespace WELNENIX.DRATAFEN.Services.TAES
 
         public async Task<GenericReponseString> SIngresaNumeroFrecuente(string _sUsuario, string _sPassword, string _sNumeroFrecuente)
         {
-            var respuesta = await ServConfiguracion.ClienteAppDESK().rgCELFRECAsync(ServConfiguracion.key, _sUsuario, _sPassword, _sNumeroFrecuente);
+            await using var cliente = ServConfiguracion.ClienteAppDESK();
+            var respuesta = await cliente.rgCELFRECAsync(ServConfiguracion.key, _sUsuario, _sPassword, _sNumeroFrecuente);
             return servResponse.SRespuestas(respuesta.Body.rgCELFRECResult);
         }
     }

@@ -16,7 +16,8 @@ namespace WELNENIX.DRATAFEN.Services.TAES
 
         public async Task<GenericReponse> BIngresaRecarga(string _sUsuario, string _sPassword, string _sSku, string _sCelular, string _sMonto, int np)
         {
-            var respuesta = await ServConfiguracion.ClienteNetPay().TransactionAAsync(_sUsuario, _sPassword, "", _sSku, _sCelular, _sMonto, np);
+            await using var cliente = ServConfiguracion.ClienteNetPay();
+            var respuesta = await cliente.TransactionAAsync(_sUsuario, _sPassword, "", _sSku, _sCelular, _sMonto, np);
             string sRespuesta = respuesta.Body.TransactionAResult;
             if (sRespuesta.StartsWith("<error>"))
                 return servResponse.SRespuestad(sRespuesta);

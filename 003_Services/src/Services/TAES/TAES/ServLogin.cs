@@ -11,13 +11,15 @@ namespace WELNENIX.DRATAFEN.Services.TAES
 
         public async Task<string> SLogin(string _sUsuario, string _sPassword)
         {
-            var respuesta = await ServConfiguracion.ClienteAppDESK().viewINFOAsync(ServConfiguracion.key, _sUsuario, _sPassword);
+            await using var cliente = ServConfiguracion.ClienteAppDESK();
+            var respuesta = await cliente.viewINFOAsync(ServConfiguracion.key, _sUsuario, _sPassword);
             return respuesta.Body.viewINFOResult;
         }
 
         public async Task<bool> SValidaCambioPassword(string _sUsuario, string _sPassword)
         {
-            var respuesta = await ServConfiguracion.ClienteAppDESK().reviewAsync(ServConfiguracion.key, _sUsuario, _sPassword);
+            await using var cliente = ServConfiguracion.ClienteAppDESK();
+            var respuesta = await cliente.reviewAsync(ServConfiguracion.key, _sUsuario, _sPassword);
             return respuesta.Body.reviewResult == "true";
         }
     }

@@ -14,7 +14,8 @@ namespace WELNENIX.DRATAFEN.Services.TAES
 
         public async Task<GenericReponseString> SNumeroFrecuentes(string _sUsuario, string _sPassword)
         {
-            var respuesta = await ServConfiguracion.ClienteAppDESK().shCELFRECAsync(ServConfiguracion.key, _sUsuario, _sPassword);
+            await using var cliente = ServConfiguracion.ClienteAppDESK();
+            var respuesta = await cliente.shCELFRECAsync(ServConfiguracion.key, _sUsuario, _sPassword);
             return servResponse.SRespuestas(respuesta.Body.shCELFRECResult);
         }
     }

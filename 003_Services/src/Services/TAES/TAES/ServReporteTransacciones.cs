@@ -15,7 +15,8 @@ namespace WELNENIX.DRATAFEN.Services.TAES
         public async Task<GenericReponse> SReporteTransacciones(string _sUsuario, string _sPassword, DateTime _dFecha, string _sCelular)
         {
             string sFecha = _dFecha.ToString("yyyy-MM-dd");
-            var respuesta = await ServConfiguracion.ClienteAppDESK().shTXN_DAsync(ServConfiguracion.key, _sUsuario, _sPassword, "", sFecha, sFecha, _sCelular, 0, "", 0, 0, 0, "");
+            await using var cliente = ServConfiguracion.ClienteAppDESK();
+            var respuesta = await cliente.shTXN_DAsync(ServConfiguracion.key, _sUsuario, _sPassword, "", sFecha, sFecha, _sCelular, 0, "", 0, 0, 0, "");
             return servResponse.SRespuestad(respuesta.Body.shTXN_DResult ?? "");
         }
     }

@@ -14,7 +14,8 @@ namespace WELNENIX.DRATAFEN.Services.TAES
 
         public async Task<GenericReponseString> SSaldo(string _sUsuario, string _sPassword)
         {
-            var respuesta = await ServConfiguracion.ClienteAppDESK().GetBalanceOKAsync(ServConfiguracion.key, _sUsuario, _sPassword);
+            await using var cliente = ServConfiguracion.ClienteAppDESK();
+            var respuesta = await cliente.GetBalanceOKAsync(ServConfiguracion.key, _sUsuario, _sPassword);
             return servResponse.SRespuestas(respuesta.Body.GetBalanceOKResult);
         }
     }
