@@ -105,19 +105,30 @@ public class TelefonoTests : PruebaDelTelefono
         Assert.Contains("(btnRecargasRecargar) Recargar [off]", Ejecutar("tap btnPrincipalRecargas", "type entryRecargasCelular 5587654321", "type entryRecargasConfirmaCel 5587654320"));
         string pantalla = Ejecutar("type entryRecargasConfirmaCel 5587654321", "tap btnRecargasRecargar", "ok", "answer 9999");
         Assert.Contains("lblResultadoEstatus: Código no Valido", pantalla);
-        Assert.Contains("lblRecargasSaldo: $1,000.00", Ejecutar("tap btnResultadoVolver"));
+        pantalla = Ejecutar("tap btnResultadoVolver");
+        Assert.Contains("lblRecargasSaldo: $1,000.00", pantalla);
+        Assert.Contains("entryRecargasCelular []\nentryRecargasConfirmaCel []", pantalla);
+        Assert.Contains("(btnRecargasRecargar) Recargar [off]", pantalla);
     }
 
     [Fact]
-    public void Paquete_de_datos_y_compartir_el_comprobante()
+    public async Task Paquete_de_datos_y_compartir_el_comprobante()
     {
         Entrar("demo", "demo1234");
         string pantalla = Ejecutar("tap btnPrincipalPaquetesDatos", "pick pckPaquetesDatos 2");
         Assert.Contains("pckPaquetesDatosMonto: >1GB 7 días $50< | 2GB 15 días $100", pantalla);
+        Assert.Contains("(btnPaquetesDatosRecargar) Recargar [off]", Ejecutar("type entryPaquetesDatosCelular 5511223344", "type entryPaquetesDatosConfirmaCel 5511223344", "type entryPaquetesDatosCelular ", "type entryPaquetesDatosConfirmaCel "));
         pantalla = Ejecutar("pick pckPaquetesDatosMonto 1", "type entryPaquetesDatosCelular 5511223344", "type entryPaquetesDatosConfirmaCel 5511223344", "tap btnPaquetesDatosRecargar", "ok", "answer 1234");
         Assert.StartsWith("== ResultadosPaquetesDatosView", pantalla);
         Assert.Contains("lblPaquetesDatosEstatus: Transaccion Exitosa", pantalla);
         Assert.Contains("COMPARTIR: Recarga Electrónica \\n Celular: 5511223344\\n Compañia: Movistar Internet\\n Monto: 2GB 15 días $100", Ejecutar("tap imgBtnPaquetesDatosCompartir"));
+        // the balance query fails (the password was changed meanwhile): alert, and the page is not left busy
+        await tAES.ConfiguracioPassword("demo", "demo1234", "nueva5678");
+        Assert.Contains("ALERTA: Alerta — Reportar a Sistemas", Ejecutar("tap btnPaquetesDatosVolver"));
+        pantalla = Ejecutar("ok");
+        Assert.StartsWith("== ResultadosPaquetesDatosView", pantalla);
+        Assert.DoesNotContain("(cargando)", pantalla);
+        await tAES.ConfiguracioPassword("demo", "nueva5678", "demo1234");
         Assert.Contains("lblPaquetesDatosSaldo: $900.00", Ejecutar("tap btnPaquetesDatosVolver"));
     }
 

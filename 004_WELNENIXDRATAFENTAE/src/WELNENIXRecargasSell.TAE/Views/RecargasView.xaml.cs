@@ -296,6 +296,7 @@ public partial class RecargasView : ContentPage
 
 			if (entryRecargasCelular.Text.Length == 0)
 			{
+				this.btnRecargasRecargar.IsEnabled = false;
 				activaAI.VMActivaAI(activityIRecargas, gridRecargasActivity, "off");
 				return;
 			}

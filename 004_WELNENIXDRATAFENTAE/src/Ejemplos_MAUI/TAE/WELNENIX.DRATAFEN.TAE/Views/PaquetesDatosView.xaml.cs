@@ -146,6 +146,7 @@ public partial class PaquetesDatosView : ContentPage
             }
             if (entryPaquetesDatosCelular.Text.Length == 0)
             {
+                btnPaquetesDatosRecargar.IsEnabled = false;
                 activaAI.VMActivaAI(activityIPaqueteDatos, gridPaqueteDatosActivity, "off");
                 return;
             }

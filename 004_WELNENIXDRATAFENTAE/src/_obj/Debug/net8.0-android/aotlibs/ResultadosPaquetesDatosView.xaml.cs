@@ -94,6 +94,7 @@ public partial class ResultadosPaquetesDatosView : global::Microsoft.Maui.Contro
             var datosSaldo = await tAEB.Saldo(_entLogin.usuario, _entLogin.contrasena);
             if (datosSaldo == null || datosSaldo.statusCode != 200)
             {
+                activaAI.VMActivaAI(activityIResultados, gridResultadosActivity, "off");
                 await DisplayAlert("Alerta", "Reportar a Sistemas " + datosSaldo?.message, "Aceptar");
                 return;
             }
