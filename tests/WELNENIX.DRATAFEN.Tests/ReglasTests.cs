@@ -62,6 +62,9 @@ public class ReglasTests
     [Fact]
     public void Encriptar_y_Desencriptar_ida_y_vuelta()
     {
+        EntConfiguracion.llaveCifrado = "";
+        Assert.Equal("Error ", tAEB.Encriptar("demo1234")); // no key but the configured one
+        EntConfiguracion.llaveCifrado = "llave-para-pruebas-32-caracteres";
         string cifrado = tAEB.Encriptar("demo1234");
         Assert.NotEqual("demo1234", cifrado);
         Assert.Equal("demo1234", tAEB.Desencriptar(cifrado));

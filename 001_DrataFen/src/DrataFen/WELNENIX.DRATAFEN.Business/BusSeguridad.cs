@@ -1,12 +1,13 @@
 using System;
 using System.Security.Cryptography;
 using System.Text;
+using WELNENIX.DRATAFEN.Entities.TAEE;
 
 namespace WELNENIX.DRATAFEN.Business.TAE_BUS
 {
     public class BusSeguridad
     {
-        private string Llave = "PLACEHOLDER_32_BYTE_AES_KEY_0000";
+        private string Llave => EntConfiguracion.llaveCifrado;
         public BusSeguridad()
         {
         }

@@ -11,6 +11,7 @@ namespace WELNENIX.DRATAFEN.Entities.TAEE
         public static string usuarioCorreo { get; set; } = "comprobante@mail.example";
         public static string contrasenaCorreo { get; set; } = "<SMTP_PASSWORD>";
         public static bool sslCorreo { get; set; }= true;
+        public static string llaveCifrado { get; set; } = "";
 
 
     }
