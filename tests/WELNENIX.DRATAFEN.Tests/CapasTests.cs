@@ -117,7 +117,7 @@ public class CapasTests : PruebaConServidores
     {
         string foto = Path.Combine(Path.GetTempPath(), "comprobante-" + Guid.NewGuid() + ".jpg");
         File.WriteAllText(foto, "comprobante");
-        Assert.True(await tAES.UploaUploadFTP(foto, "prueba5_comprobante.jpg"));
+        Assert.True(await tAES.UploadFTP(foto, "prueba5_comprobante.jpg"));
         Assert.Equal("comprobante", File.ReadAllText(Path.Combine(servidores.CarpetaFTP, "prueba5_comprobante.jpg")));
 
         GenericReponse ingreso = await tAES.IngresaDeposito("prueba5", "clave1234", "REF123", "500", "12", DateTime.Now, "10:30", "prueba5_comprobante.jpg", false, 0, 0, 0);

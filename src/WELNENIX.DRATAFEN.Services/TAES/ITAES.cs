@@ -30,6 +30,6 @@ namespace WELNENIX.DRATAFEN.Services.TAES
         Task<GenericReponse> ReporteTransacciones(string _sUsuario, string _sPassword, DateTime _dFecha, string _sCelular);
         Task<GenericReponseString> ConfiguracioPassword(string _sUsuario, string _sPassword, string _sNewPassword);
         Task<GenericReponse> ConfiguracioCodigo(string _sUsuario, string _sPassword, string _sPINNuevo, string _sPINActual);
-        Task<bool> UploaUploadFTP(string FilePath, string pictureName);
+        Task<bool> UploadFTP(string FilePath, string pictureName);
     }
 }

@@ -36,7 +36,7 @@ namespace WELNENIX.DRATAFEN.Services.TAES
             return servResponse.SRespuestad(respuesta.Body.regPAY3Result);
         }
 
-        public async Task<bool> SUploaUploadFTP(string FilePath, string pictureName)
+        public async Task<bool> SUploadFTP(string FilePath, string pictureName)
         {
             FtpWebRequest request = (FtpWebRequest)WebRequest.Create(ServConfiguracion.direccionFTP + pictureName);
             request.Method = WebRequestMethods.Ftp.UploadFile;

@@ -14,7 +14,7 @@ namespace WELNENIX.DRATAFEN.Services.TAES
             this.servResponse = servResponse;
         }
 
-        public async Task<GenericReponse> BIngresaRecarga(string _sUsuario, string _sPassword, string _sSku, string _sCelular, string _sMonto, int np)
+        public async Task<GenericReponse> SIngresaRecarga(string _sUsuario, string _sPassword, string _sSku, string _sCelular, string _sMonto, int np)
         {
             await using var cliente = ServConfiguracion.ClienteNetPay();
             var respuesta = await cliente.TransactionAAsync(_sUsuario, _sPassword, "", _sSku, _sCelular, _sMonto, np);

@@ -158,7 +158,7 @@ namespace WELNENIX.DRATAFEN.Services.TAES
         {
             try
             {
-                return await servIngresarRecarga.BIngresaRecarga(_sUsuario, _sPassword, _sSku, _sCelular, _sMonto, np);
+                return await servIngresarRecarga.SIngresaRecarga(_sUsuario, _sPassword, _sSku, _sCelular, _sMonto, np);
             }
             catch
             {
@@ -334,11 +334,11 @@ namespace WELNENIX.DRATAFEN.Services.TAES
             }
         }
 
-        public async Task<bool> UploaUploadFTP(string FilePath, string pictureName)
+        public async Task<bool> UploadFTP(string FilePath, string pictureName)
         {
             try
             {
-                return await servDeposito.SUploaUploadFTP(FilePath, pictureName);
+                return await servDeposito.SUploadFTP(FilePath, pictureName);
 
             }catch
             {

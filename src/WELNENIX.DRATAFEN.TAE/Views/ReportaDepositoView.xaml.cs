@@ -151,7 +151,7 @@ public partial class ReportaDepositoView : ContentPage
             }
 
             string sNombreFoto = _entLogin.usuario + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + Path.GetExtension(_foto.FileName);
-            if (!await tAES.UploaUploadFTP(_foto.FullPath, sNombreFoto))
+            if (!await tAES.UploadFTP(_foto.FullPath, sNombreFoto))
             {
                 activaAI.VMActivaAI(activityIReportaDeposito, gridReportaDepositoActivity, "off");
                 await DisplayAlert("Alerta", "No fue posible subir la foto del comprobante", "Aceptar");
