@@ -28,14 +28,14 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
             try
             {
                 List<Bancos> bancoss = new List<Bancos>();
-                var listBacnos = _lEntDepositos.Select(x => new Bancos
+                var listBancos = _lEntDepositos.Select(x => new Bancos
                 {
                     id_Bancos = x.id_Bancos,
                     Banco = x.Banco,
                     IDBancos = x.IDBancos,
                     OrdenBanco = int.Parse(x.OrdenBanco == null ? "0" : x.OrdenBanco),
                 }).DistinctBy(x => x.Banco).ToList().OrderBy(x => x.OrdenBanco).ToList();
-                return listBacnos;
+                return listBancos;
             }
             catch { return null; }
         }
@@ -47,7 +47,7 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
             try
             {
                 List<EntDepositoInt> entDepositoIntt = new List<EntDepositoInt>();
-                var listBacnos = _lEntDepositos.Select(x => new EntDepositoInt
+                var listBancos = _lEntDepositos.Select(x => new EntDepositoInt
                 {
                     id_Bancos = x.id_Bancos,
                     Banco = x.Banco,
@@ -59,7 +59,7 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
                     OrdenTipoDeposito = int.Parse(x.OrdenTipoDeposito == null ? "0" : x.OrdenTipoDeposito),
                     OrdenBanco = int.Parse(x.OrdenBanco == null ? "0" : x.OrdenBanco),
                 }).Where(x => x.id_Bancos.Trim() == _iIdBanco.Trim()).ToList().Distinct().OrderBy(x => x.OrdenBanco).ToList();
-                return listBacnos;
+                return listBancos;
             }
             catch { return null; }
         }
@@ -71,7 +71,7 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
             try
             {
                 List<EntDepositoInt> entDepositoIntt = new List<EntDepositoInt>();
-                var listBacnos = _lEntDepositos.Select(x => new EntDepositoInt
+                var listBancos = _lEntDepositos.Select(x => new EntDepositoInt
                 {
                     id_Bancos = x.id_Bancos,
                     Banco = x.Banco,
@@ -83,7 +83,7 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
                     OrdenTipoDeposito = int.Parse(x.OrdenTipoDeposito == null ? "0" : x.OrdenTipoDeposito),
                     OrdenBanco = int.Parse(x.OrdenBanco == null ? "0" : x.OrdenBanco),
                 }).Where(x => x.Banco.Trim() == _sBanco.Trim()).ToList().Distinct().OrderBy(x => x.OrdenTipoDeposito).ToList();
-                return listBacnos;
+                return listBancos;
             }
             catch { return null; }
         }
@@ -109,7 +109,7 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
                 }
                 string[] responseSplit = Regex.Split(entResponseString.data, "<valor>");
                 string[] responseString = new string[7];
-                List<EntReporteDeposito> entReporteDepositoo = new List<EntReporteDeposito>();
+                List<EntReporteDeposito> entReporteDepositos = new List<EntReporteDeposito>();
                 if (responseSplit.Length > 1)
                 {
                     for (int i = 0; i < responseSplit.Length - 1; i++)
@@ -117,7 +117,7 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
                         string[] Tags_name = { "id", "monto", "banco", "cuenta", "referencia", "info", "estatus" };
                         responseString = busLimpiaSOAP.BLimpiaSOAP(responseSplit[i + 1], Tags_name);
 
-                        entReporteDepositoo.Add(new EntReporteDeposito()
+                        entReporteDepositos.Add(new EntReporteDeposito()
                         {
                             id = responseString[0],
                             monto = responseString[1],
@@ -129,7 +129,7 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
                         });
                     }
                 }
-                return busResponse.BSuccess200d(entReporteDepositoo);
+                return busResponse.BSuccess200d(entReporteDepositos);
             }
             catch (Exception ex)
             {

@@ -24,8 +24,8 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
                 aes.IV = new byte[16];
 
                 ICryptoTransform criptoTransform = aes.CreateEncryptor(aes.Key, aes.IV);
-                byte[] byte_datost = System.Text.Encoding.UTF8.GetBytes(dato);
-                return Convert.ToBase64String(criptoTransform.TransformFinalBlock(byte_datost, 0, byte_datost.Length));
+                byte[] byte_datos = System.Text.Encoding.UTF8.GetBytes(dato);
+                return Convert.ToBase64String(criptoTransform.TransformFinalBlock(byte_datos, 0, byte_datos.Length));
             }
             catch (Exception ex)
             {

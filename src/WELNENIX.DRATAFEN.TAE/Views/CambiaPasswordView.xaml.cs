@@ -92,21 +92,21 @@ public partial class CambiaPasswordView : ContentPage
                 return;
             }
 
-            GenericReponseString R = new GenericReponseString();
-            R = await tAES.ConfiguracioPassword(_entLogin.usuario, _entLogin.contrasena, entryNewPassword.Text);
+            GenericReponseString modificaPassword = new GenericReponseString();
+            modificaPassword = await tAES.ConfiguracioPassword(_entLogin.usuario, _entLogin.contrasena, entryNewPassword.Text);
 
-            if (R.statusCode == 400)
+            if (modificaPassword.statusCode == 400)
             {
                 activaAI.VMActivaAI(activityICambiaPass, gridCambiaPassActivity, "off");
-                await DisplayAlert("Alerta", "Datos incorrectos, " + R.error, "Aceptar");
+                await DisplayAlert("Alerta", "Datos incorrectos, " + modificaPassword.error, "Aceptar");
                 return;
             }
 
 
-            if (R.statusCode != 200)
+            if (modificaPassword.statusCode != 200)
             {
                 activaAI.VMActivaAI(activityICambiaPass, gridCambiaPassActivity, "off");
-                await DisplayAlert("Alerta", "Hubo un error reportar a sistemas " +R.data, "Aceptar");
+                await DisplayAlert("Alerta", "Hubo un error reportar a sistemas " +modificaPassword.data, "Aceptar");
                 return;
             }
 
@@ -114,12 +114,12 @@ public partial class CambiaPasswordView : ContentPage
             entLoginDatos.usuario = _entLogin.usuario;
             entLoginDatos.contrasena = entryNewPassword.Text;
 
-            GenericReponseString d = await tAEB.Saldo(entLoginDatos.usuario, entLoginDatos.contrasena);
+            GenericReponseString Saldo = await tAEB.Saldo(entLoginDatos.usuario, entLoginDatos.contrasena);
 
-            if (d == null || d.statusCode != 200)
+            if (Saldo == null || Saldo.statusCode != 200)
             {
 
-                await DisplayAlert("Alerta", "Reportar a Sistemas " + d?.message, "Aceptar");
+                await DisplayAlert("Alerta", "Reportar a Sistemas " + Saldo?.message, "Aceptar");
                 activaAI.VMActivaAI(activityICambiaPass, gridCambiaPassActivity, "off");
                 return;
             }
@@ -135,7 +135,7 @@ public partial class CambiaPasswordView : ContentPage
 
             }
 
-            Application.Current.MainPage = new NavigationPage(new PrincipalView(tAEB, tAES, entLoginDatos, d.data, entCarriersProductos, activaAI, MediaPicker.Default));
+            Application.Current.MainPage = new NavigationPage(new PrincipalView(tAEB, tAES, entLoginDatos, Saldo.data, entCarriersProductos, activaAI, MediaPicker.Default));
 
             activaAI.VMActivaAI(activityICambiaPass, gridCambiaPassActivity, "off");
 

@@ -264,16 +264,16 @@ public partial class PaquetesDatosView : ContentPage
                 }
             }
 
-            GenericReponse sResRecarga = new GenericReponse();
-            sResRecarga = await tAES.IngresaRecarga(_entLogin.usuario, _entLogin.contrasena, sku, entryPaquetesDatosCelular.Text, montoR, Convert.ToInt32(codigoVerificacion));
+            GenericReponse resRecarga = new GenericReponse();
+            resRecarga = await tAES.IngresaRecarga(_entLogin.usuario, _entLogin.contrasena, sku, entryPaquetesDatosCelular.Text, montoR, Convert.ToInt32(codigoVerificacion));
 
-            if (sResRecarga.statusCode != 200)
+            if (resRecarga.statusCode != 200)
             {
                 await DisplayAlert("Alerta", "Hubo un problema con la recarga contacte a soporte", "Aceptar");
                 activaAI.VMActivaAI(activityIPaqueteDatos, gridPaqueteDatosActivity, "off");
                 return;
             }
-            await Navigation.PushAsync(new ResultadosPaquetesDatosView(tAEB, sResRecarga, sCompania, sMonto, _entLogin, activaAI));
+            await Navigation.PushAsync(new ResultadosPaquetesDatosView(tAEB, resRecarga, sCompania, sMonto, _entLogin, activaAI));
 
             //Limpiar controles despues de la recarga
             pckPaquetesDatos.SelectedIndex = 0;

@@ -237,9 +237,9 @@ namespace TAE.Views
             try
             {
                 activaAI.VMActivaAI(activityIPrincipal, gridPrincipalActivity, "on");
-                DateTime today2 = DateTime.Now;
+                DateTime today = DateTime.Now;
                 GenericReponse responseReporte = new GenericReponse();
-                responseReporte = await tAEB.ReporteTransacciones(_entLogin.usuario, _entLogin.contrasena, today2, "");
+                responseReporte = await tAEB.ReporteTransacciones(_entLogin.usuario, _entLogin.contrasena, today, "");
 
                 List<EntReporteTransacciones>? reporte = new List<EntReporteTransacciones>();
 

@@ -66,9 +66,9 @@ public partial class RecargasView : ContentPage
 			lblRecargasSaldo.Text = saldoActualizado;
 
 		}
-		catch (Exception p)
+		catch (Exception ex)
 		{
-			DisplayAlert("Precaucion", "Hubo un error, reportarlo a sistemas " + p.Message.ToString(), "Aceptar");
+			DisplayAlert("Precaucion", "Hubo un error, reportarlo a sistemas " + ex.Message.ToString(), "Aceptar");
 		}
 	}
 
@@ -90,10 +90,10 @@ public partial class RecargasView : ContentPage
 				return;
 			}
 		}
-		catch (Exception p)
+		catch (Exception ex)
 		{
 			activaAI.VMActivaAI(activityIRecargas, gridRecargasActivity, "off");
-			await DisplayAlert("Precaucion", p.Message.ToString(), "Aceptar");
+			await DisplayAlert("Precaucion", ex.Message.ToString(), "Aceptar");
 		}
 	}
 
@@ -109,15 +109,15 @@ public partial class RecargasView : ContentPage
 
 			var item = pckRecargasFrecuentes.SelectedIndex;
 			var sItem = pckRecargasFrecuentes.ItemsSource[item];
-			var aCol = pckRecargasFrecuentes.Items[item];
-			entryRecargasCelular.Text = aCol.ToString();
-			entryRecargasConfirmaCel.Text = aCol.ToString();
+			var numeroSeleccionado = pckRecargasFrecuentes.Items[item];
+			entryRecargasCelular.Text = numeroSeleccionado.ToString();
+			entryRecargasConfirmaCel.Text = numeroSeleccionado.ToString();
 			activaAI.VMActivaAI(activityIRecargas, gridRecargasActivity, "off");
 		}
-		catch (Exception p)
+		catch (Exception ex)
 		{
 			activaAI.VMActivaAI(activityIRecargas, gridRecargasActivity, "off");
-			DisplayAlert("Precaucion", p.Message.ToString(), "Aceptar");
+			DisplayAlert("Precaucion", ex.Message.ToString(), "Aceptar");
 		}
 	}
 
@@ -139,8 +139,8 @@ public partial class RecargasView : ContentPage
 				return;
 			}
 			var i = pckRecargas.SelectedIndex;
-			var seleccionaBanco = pckRecargas.ItemsSource[i];
-			var lResp = seleccionaBanco.GetType().GetProperties().Select(p => new { p.Name, Valor = p.GetValue(seleccionaBanco) }).ToList();
+			var seleccionaCarrier = pckRecargas.ItemsSource[i];
+			var lResp = seleccionaCarrier.GetType().GetProperties().Select(p => new { p.Name, Valor = p.GetValue(seleccionaCarrier) }).ToList();
 
 			if (lResp[2].Valor == null)
 			{
@@ -162,10 +162,10 @@ public partial class RecargasView : ContentPage
 
 
 		}
-		catch (Exception p)
+		catch (Exception ex)
 		{
 			activaAI.VMActivaAI(activityIRecargas, gridRecargasActivity, "off");
-			await DisplayAlert("Precaucion", p.Message.ToString(), "Aceptar");
+			await DisplayAlert("Precaucion", ex.Message.ToString(), "Aceptar");
 		}
 	}
 
@@ -200,9 +200,9 @@ public partial class RecargasView : ContentPage
 			else
 			{
 				var i = pckRecargas.SelectedIndex;
-				var isMonto = pckRecargasMonto.SelectedIndex;
+				var iMonto = pckRecargasMonto.SelectedIndex;
 				var sCompania = pckRecargas.Items[i];
-				var sMonto = pckRecargasMonto.Items[isMonto];
+				var sMonto = pckRecargasMonto.Items[iMonto];
 
 				bool answer = await DisplayAlert("Confirma Recarga", "¿Desea recargar " + sMonto + " de " + sCompania + " al número: " + entryRecargasCelular.Text + "?", "Aceptar", "Cancelar");
 				if (!answer)
@@ -234,16 +234,16 @@ public partial class RecargasView : ContentPage
 					}
 				}
 
-				var seleccionaMonto = pckRecargasMonto.ItemsSource[isMonto];
+				var seleccionaMonto = pckRecargasMonto.ItemsSource[iMonto];
 				var lRMonto = seleccionaMonto.GetType().GetProperties().Select(p => new { p.Name, Valor = p.GetValue(seleccionaMonto) }).ToList();
 
-				string sSendMonto = lRMonto[4].Valor.ToString();
-				string sProvedor = lRMonto[3].Valor.ToString();
+				string sSku = lRMonto[4].Valor.ToString();
+				string sMontoSku = lRMonto[3].Valor.ToString();
 
-				GenericReponse r = new GenericReponse();
-				r = await tAES.IngresaRecarga(_entLogin.usuario, _entLogin.contrasena, sSendMonto, entryRecargasCelular.Text, sProvedor, Convert.ToInt32(codigoVerificacion));
+				GenericReponse resRecarga = new GenericReponse();
+				resRecarga = await tAES.IngresaRecarga(_entLogin.usuario, _entLogin.contrasena, sSku, entryRecargasCelular.Text, sMontoSku, Convert.ToInt32(codigoVerificacion));
 
-				if (r.statusCode != 200)
+				if (resRecarga.statusCode != 200)
 				{
 					await DisplayAlert("Alerta", "Hubo un problema con la recarga contacte a soporte", "Aceptar");
 					activaAI.VMActivaAI(activityIRecargas, gridRecargasActivity, "off");
@@ -252,7 +252,7 @@ public partial class RecargasView : ContentPage
 
 
 
-				await Navigation.PushAsync(new ResultadoRecargasView(tAEB, r, sCompania, sMonto, _entLogin, activaAI));
+				await Navigation.PushAsync(new ResultadoRecargasView(tAEB, resRecarga, sCompania, sMonto, _entLogin, activaAI));
 
 				//resetea los objetos
 
@@ -276,10 +276,10 @@ public partial class RecargasView : ContentPage
 
 
 
-		catch (Exception p)
+		catch (Exception ex)
 		{
 			activaAI.VMActivaAI(activityIRecargas, gridRecargasActivity, "off");
-			await DisplayAlert("Alerta", "Hubo un error, reportar a sistemas " + p.Message.ToString(), "Aceptar");
+			await DisplayAlert("Alerta", "Hubo un error, reportar a sistemas " + ex.Message.ToString(), "Aceptar");
 		}
 	}
 
@@ -313,10 +313,10 @@ public partial class RecargasView : ContentPage
 			}
 			activaAI.VMActivaAI(activityIRecargas, gridRecargasActivity, "off");
 		}
-		catch (Exception p)
+		catch (Exception ex)
 		{
 			activaAI.VMActivaAI(activityIRecargas, gridRecargasActivity, "off");
-			DisplayAlert("Precaucion", "Hubo un error, reportar a soporte, " + p.Message.ToString(), "Aceptar");
+			DisplayAlert("Precaucion", "Hubo un error, reportar a soporte, " + ex.Message.ToString(), "Aceptar");
 		}
 	}
 }

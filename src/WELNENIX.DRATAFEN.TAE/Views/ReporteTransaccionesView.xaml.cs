@@ -99,10 +99,10 @@ namespace WELNENIX.DRATAFEN.TAE.Views
                 stckReporteTranDatos.HeightRequest = 0;
                 stckReporteTranDatos.WidthRequest = 0;
                 DateTime fecha = dtpkrReporteTranFecha.Date;
-                GenericReponse gr = new GenericReponse();
-                gr = await tAEB.ReporteTransacciones(_entLogin.usuario, _entLogin.contrasena, fecha, entryReporteTranCelular.Text == null ? "" : entryReporteTranCelular.Text);
+                GenericReponse responseReporte = new GenericReponse();
+                responseReporte = await tAEB.ReporteTransacciones(_entLogin.usuario, _entLogin.contrasena, fecha, entryReporteTranCelular.Text == null ? "" : entryReporteTranCelular.Text);
                 entryReporteTranCelular.Text = null;
-                if (gr.statusCode != 200)
+                if (responseReporte.statusCode != 200)
                 {
                     scvReporteTranReporte.IsVisible = false;
                     cvReportes.ItemsSource = "";
@@ -114,7 +114,7 @@ namespace WELNENIX.DRATAFEN.TAE.Views
                     return;
                 }
                 scvReporteTranReporte.IsVisible = true;
-                cvReportes.ItemsSource = gr.data;
+                cvReportes.ItemsSource = responseReporte.data;
                 activaAI.VMActivaAI(activityIReporteTransacciones, gridReporteTransaccionesActivity, "off");
             }
             catch (Exception ex)
