@@ -9,7 +9,6 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
         #region Carriers
         public List<EntCarriers> BCarriers(List<EntCarriersProductos> _aCarriersProductos, string _sService)
         {
-            List<EntCarriers> entCarrierss = new List<EntCarriers>();
             var listCarriers = _aCarriersProductos.Where(x => x.service == _sService).
                 Select(x => new EntCarriers { id = x.id, Carrier = x.Carrier, FK_carriers = x.FK_carriers, OrderCarrier = x.OrderCarrier }).DistinctBy(x => x.Carrier).OrderBy(x => x.OrderCarrier).ToList();
             return listCarriers;
@@ -38,7 +37,6 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
         {
             try
             {
-                List<EntProductos> entproductoss = new List<EntProductos>();
                 var result = carriersProductos.Where(x => x.FK_carriers == _sId && x.service == _sService).Select(x => new EntProductos
                 {
                     id = x.id,
@@ -52,9 +50,8 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
                 }).DistinctBy(x => x.EtiquetaProducto).OrderBy(x => x.OrderSku).ToList();
                 return result;
             }
-            catch (Exception ev)
+            catch (Exception)
             {
-                ev.Message.ToString();
                 return null;
             }
         }
@@ -63,7 +60,6 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
         public List<EntProductos> BProductosCarrier(string _sCarrier, List<EntCarriersProductos> carriersProductos, string _sService)
         {
 
-            List<EntProductos> entproductoss = new List<EntProductos>();
             var result = carriersProductos.Where(x => x.Carrier.Trim().ToLower() == _sCarrier.Trim().ToLower() && x.service == _sService).Select(x => new EntProductos
             {
                 id = x.id,
@@ -83,7 +79,6 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
         public List<EntProductos> BProductosCarrierDatos(string _sCarrier, List<EntCarriersProductos> carriersProductos, string _sService)
         {
 
-            List<EntProductos> entproductoss = new List<EntProductos>();
             var result = carriersProductos.Where(x => x.NombreDatos.Trim().ToLower() == _sCarrier.Trim().ToLower() && x.service == _sService).Select(x => new EntProductos
             {
                 id = x.id,
@@ -107,7 +102,6 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
         {
             try
             {
-                List<EntProductos> entproductoss = new List<EntProductos>();
                 var result = carriersProductos.Where(x => x.FK_carriers == _sId &&x.service==_sService && x.SubindiceDato == iSubindiceDatos).Select(x => new EntProductos
                 {
                     id = x.id,
@@ -123,9 +117,8 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
                 }).DistinctBy(x => x.EtiquetaProducto).OrderBy(x => x.OrderSku).ToList();
                 return result;
             }
-            catch (Exception ev)
+            catch (Exception)
             {
-                ev.Message.ToString();
                 return null;
             }
 

@@ -27,7 +27,6 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
         {
             try
             {
-                List<Bancos> bancoss = new List<Bancos>();
                 var listBancos = _lEntDepositos.Select(x => new Bancos
                 {
                     id_Bancos = x.id_Bancos,
@@ -46,7 +45,6 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
         {
             try
             {
-                List<EntDepositoInt> entDepositoIntt = new List<EntDepositoInt>();
                 var listBancos = _lEntDepositos.Select(x => new EntDepositoInt
                 {
                     id_Bancos = x.id_Bancos,
@@ -70,7 +68,6 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
         {
             try
             {
-                List<EntDepositoInt> entDepositoIntt = new List<EntDepositoInt>();
                 var listBancos = _lEntDepositos.Select(x => new EntDepositoInt
                 {
                     id_Bancos = x.id_Bancos,
@@ -93,8 +90,7 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
         {
             try
             {
-                GenericReponseString entResponseString = new();
-                entResponseString = await this.tAES.ReporteDeposito(_sUsuario, _sPassword, _dFecha);
+                GenericReponseString entResponseString = await this.tAES.ReporteDeposito(_sUsuario, _sPassword, _dFecha);
                 if (entResponseString == null)
                 {
                     return busResponse.BError400d("Error de interface, reportar a sistemas");

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using WELNENIX.DRATAFEN.Entities;
 using WELNENIX.DRATAFEN.Entities.TAEE;
 using WELNENIX.DRATAFEN.Services.TAES;
-using WELNENIX.DRATAFEN.Entities.TAEE;
 
 namespace WELNENIX.DRATAFEN.Business.TAE_BUS
 {

@@ -41,7 +41,6 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
                 List<EntRFC> lstEntRFC = new List<EntRFC>();
                 string[] arrLista = respuesta.data.Split(new string[] { "</valor>" }, StringSplitOptions.None);
                 int numeroDatos  = arrLista.GetLength(0);
-                string[] arrListaLimpia = new string[numeroDatos];
                 for (int i = 0; i <= numeroDatos - 1; i++)
                 {
                     if(arrLista[i] != "")
@@ -49,7 +48,6 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
                         string sId = busLimpiaSOAP.BLimpiaSOAP(arrLista[i],"id");
                         string sRFC = busLimpiaSOAP.BLimpiaSOAP(arrLista[i], "rfc");
 
-                        arrListaLimpia[i] = sId + "-" + sRFC;
                         lstEntRFC.Add(new EntRFC() { iId = Int32.Parse(sId), sRFC = sRFC });
                     }
                 }
@@ -82,7 +80,6 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
                 List<EntCFDI> lstEntCFDI = new List<EntCFDI>();
                 string[] arrLista = respuesta.data.Split(new string[] { "</valor>" }, StringSplitOptions.None);
                 int numeroDatos = arrLista.GetLength(0);
-                string[] arrListaLimpia = new string[numeroDatos];
                 for (int i= 0; i <= numeroDatos -1; i++)
                 {
                     if(arrLista[i] != "")
@@ -92,7 +89,6 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
                         string sCode = busLimpiaSOAP.BLimpiaSOAP(arrLista[i], "code");
                         string sDesc = busLimpiaSOAP.BLimpiaSOAP(arrLista[i], "descripcion");
 
-                        arrListaLimpia[i] = sId + "-" + sCode + " " + sDesc;
                         lstEntCFDI.Add(new EntCFDI()
                         {
                             iId = Int32.Parse(sId),
@@ -132,7 +128,6 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
                 List<EntFORMAPAGO> lstEntFORMAPAGO = new List<EntFORMAPAGO>();
                 string[] arrLista = respuesta.data.Split(new string[] { "</valor>" }, StringSplitOptions.None);
                 int numeroDatos = arrLista.GetLength(0);
-                string[] arrListaLimpia = new string[numeroDatos];
                 for (int i = 0; i <= numeroDatos - 1; i++)
                 {
                     if (arrLista[i] != "")
@@ -141,7 +136,6 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
                         string sCode = busLimpiaSOAP.BLimpiaSOAP(arrLista[i], "code");
                         string sDesc = busLimpiaSOAP.BLimpiaSOAP(arrLista[i], "descripcion");
 
-                        arrListaLimpia[i] = sId + "-" + sCode + " " + sDesc;
                         lstEntFORMAPAGO.Add(new EntFORMAPAGO()
                         {
                             iId = Int32.Parse(sId),

@@ -29,9 +29,7 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
 
             try
             {
-                GenericReponse respuesta = new GenericReponse();
-
-                respuesta = await tAES.ReporteTransacciones(_sUsuario, _sPassword, _dFecha, _sCelular);
+                GenericReponse respuesta = await tAES.ReporteTransacciones(_sUsuario, _sPassword, _dFecha, _sCelular);
 
                 if (respuesta == null)
                     return busResponse.BError400d("Error de interface, reportar a sistemas");

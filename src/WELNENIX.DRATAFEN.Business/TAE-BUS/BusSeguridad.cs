@@ -18,8 +18,6 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
             {
                 Aes aes = Aes.Create();
 
-                var clave = System.Text.Encoding.UTF8.GetBytes(Llave);
-
                 aes.Key = System.Text.Encoding.UTF8.GetBytes(Llave);
                 aes.IV = new byte[16];
 
@@ -27,9 +25,8 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
                 byte[] byte_datos = System.Text.Encoding.UTF8.GetBytes(dato);
                 return Convert.ToBase64String(criptoTransform.TransformFinalBlock(byte_datos, 0, byte_datos.Length));
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
                 return "Error ";
             }
         }
@@ -50,7 +47,7 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
                     aes.Key = System.Text.Encoding.UTF8.GetBytes(Llave);
                     aes.IV = new byte[16];
                     ICryptoTransform criptoTransform = aes.CreateDecryptor(aes.Key, aes.IV);
-                    byte[] data_byte = Convert.FromBase64String(dato); ;
+                    byte[] data_byte = Convert.FromBase64String(dato);
                     byte[] bytes_decryptos = criptoTransform.TransformFinalBlock(data_byte, 0, data_byte.Length);
                     return System.Text.Encoding.UTF8.GetString(bytes_decryptos);
                 }

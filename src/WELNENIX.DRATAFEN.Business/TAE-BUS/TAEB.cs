@@ -69,9 +69,8 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
             {
                 return this.busLimpiaSOAP.BLimpiaSOAP(xml, tag_name);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
                 return null;
             }
         }

@@ -92,8 +92,7 @@ public partial class CambiaPasswordView : ContentPage
                 return;
             }
 
-            GenericReponseString modificaPassword = new GenericReponseString();
-            modificaPassword = await tAES.ConfiguracioPassword(_entLogin.usuario, _entLogin.contrasena, entryNewPassword.Text);
+            GenericReponseString modificaPassword = await tAES.ConfiguracioPassword(_entLogin.usuario, _entLogin.contrasena, entryNewPassword.Text);
 
             if (modificaPassword.statusCode == 400)
             {
@@ -124,8 +123,7 @@ public partial class CambiaPasswordView : ContentPage
                 return;
             }
 
-            List<EntCarriersProductos> entCarriersProductos = new List<EntCarriersProductos>();
-            entCarriersProductos = await tAES.GetCarrierProductos(entLoginDatos.usuario, entLoginDatos.contrasena);
+            List<EntCarriersProductos> entCarriersProductos = await tAES.GetCarrierProductos(entLoginDatos.usuario, entLoginDatos.contrasena);
 
             if (entCarriersProductos == null)
             {

@@ -99,9 +99,7 @@ public partial class ConfiguracionCambiaPass : ContentPage
                 return;
             }
 
-            GenericReponseString modificaPassword = new GenericReponseString();
-
-            modificaPassword = await tAES.ConfiguracioPassword(_entLogin.usuario, _entLogin.contrasena, entryConfiguracionPasswordNew.Text);
+            GenericReponseString modificaPassword = await tAES.ConfiguracioPassword(_entLogin.usuario, _entLogin.contrasena, entryConfiguracionPasswordNew.Text);
 
             if (modificaPassword.statusCode == 400)
             {
@@ -129,8 +127,7 @@ public partial class ConfiguracionCambiaPass : ContentPage
                 return;
             }
 
-            List<Entities.TAEE.EntCarriersProductos> entCarriersProductos = new List<Entities.TAEE.EntCarriersProductos>();
-            entCarriersProductos = await tAES.GetCarrierProductos(entidadLogin.usuario, entidadLogin.contrasena);
+            List<Entities.TAEE.EntCarriersProductos> entCarriersProductos = await tAES.GetCarrierProductos(entidadLogin.usuario, entidadLogin.contrasena);
             if (entCarriersProductos == null)
             {
                 await DisplayAlert("Alerta", "Reportar a Sistemas carrier nulos", "Aceptar");

@@ -39,8 +39,7 @@ public partial class PaquetesDatosView : ContentPage
         var pckSeleccionaCarrier = pckPaquetesDatos.SelectedIndex;
         var sCarrier = pckPaquetesDatos.Items[pckSeleccionaCarrier];
 
-        List<EntProductos> aProductosCarrier = new List<EntProductos>();
-        aProductosCarrier = tAEB.ProductosCarrierDatos(sCarrier.ToString(), _carriersProductos, "1");
+        List<EntProductos> aProductosCarrier = tAEB.ProductosCarrierDatos(sCarrier.ToString(), _carriersProductos, "1");
         pckPaquetesDatosMonto.SelectedItem = null;
         pckPaquetesDatosMonto.ItemsSource = aProductosCarrier;
         pckPaquetesDatosMonto.ItemDisplayBinding = new Binding("EtiquetaProducto");
@@ -119,8 +118,7 @@ public partial class PaquetesDatosView : ContentPage
                 activaAI.VMActivaAI(activityIPaqueteDatos, gridPaqueteDatosActivity, "off");
                 return;
             }
-            List<EntProductos> aProductosCarrier = new List<EntProductos>();
-            aProductosCarrier = tAEB.ProductosDatos(todosLosPares[2].Valor.ToString(), _carriersProductos, "1", Int32.Parse(sIndice));
+            List<EntProductos> aProductosCarrier = tAEB.ProductosDatos(todosLosPares[2].Valor.ToString(), _carriersProductos, "1", Int32.Parse(sIndice));
             pckPaquetesDatosMonto.SelectedItem = null;
             pckPaquetesDatosMonto.ItemsSource = aProductosCarrier;
             pckPaquetesDatosMonto.ItemDisplayBinding = new Binding("EtiquetaProducto");
@@ -178,7 +176,6 @@ public partial class PaquetesDatosView : ContentPage
                 return;
             }
             var pckSeleccionaDatos = pckPaquetesDatosFrecuentes.SelectedIndex;
-            var seleccionaDatos = pckPaquetesDatosFrecuentes.ItemsSource[pckSeleccionaDatos];
             var numeroSeleccionado = pckPaquetesDatosFrecuentes.Items[pckSeleccionaDatos];
             entryPaquetesDatosCelular.Text = numeroSeleccionado.ToString();
             entryPaquetesDatosConfirmaCel.Text = numeroSeleccionado.ToString();
@@ -255,8 +252,7 @@ public partial class PaquetesDatosView : ContentPage
 
             if (ckbPaqueteDatosFrecuente.IsChecked)
             {
-                GenericReponseString resp = new GenericReponseString();
-                resp = await tAES.IngresaNumeroFrecuente(_entLogin.usuario, _entLogin.contrasena, entryPaquetesDatosCelular.Text);
+                GenericReponseString resp = await tAES.IngresaNumeroFrecuente(_entLogin.usuario, _entLogin.contrasena, entryPaquetesDatosCelular.Text);
 
                 if (resp.statusCode != 200)
                 {
@@ -264,8 +260,7 @@ public partial class PaquetesDatosView : ContentPage
                 }
             }
 
-            GenericReponse resRecarga = new GenericReponse();
-            resRecarga = await tAES.IngresaRecarga(_entLogin.usuario, _entLogin.contrasena, sku, entryPaquetesDatosCelular.Text, montoR, Convert.ToInt32(codigoVerificacion));
+            GenericReponse resRecarga = await tAES.IngresaRecarga(_entLogin.usuario, _entLogin.contrasena, sku, entryPaquetesDatosCelular.Text, montoR, Convert.ToInt32(codigoVerificacion));
 
             if (resRecarga.statusCode != 200)
             {
@@ -284,8 +279,7 @@ public partial class PaquetesDatosView : ContentPage
             var pckSeleccionaCarrier = pckPaquetesDatos.SelectedIndex;
             var sCarrier = pckPaquetesDatos.Items[pckSeleccionaCarrier];
 
-            List<EntProductos> aProductosCarrier = new List<EntProductos>();
-            aProductosCarrier = tAEB.ProductosCarrierDatos(sCarrier.ToString(), _carriersProductos, "1");
+            List<EntProductos> aProductosCarrier = tAEB.ProductosCarrierDatos(sCarrier.ToString(), _carriersProductos, "1");
             pckPaquetesDatosMonto.SelectedItem = null;
             pckPaquetesDatosMonto.ItemsSource = aProductosCarrier;
             pckPaquetesDatosMonto.ItemDisplayBinding = new Binding("EtiquetaProducto");

@@ -66,11 +66,9 @@ namespace TAE.Views
             }
 
            
-            List<EntCarriers> carriers = new List<EntCarriers>();
-            carriers = tAEB.Carriers(_carriersProductos, "0");
+            List<EntCarriers> carriers = tAEB.Carriers(_carriersProductos, "0");
 
-            GenericReponse NumerosFrecuentes = new GenericReponse();
-            NumerosFrecuentes = await tAEB.NumerosFrecuentes(_entLogin.usuario, _entLogin.contrasena);
+            GenericReponse NumerosFrecuentes = await tAEB.NumerosFrecuentes(_entLogin.usuario, _entLogin.contrasena);
 
             await Navigation.PushAsync(new RecargasView(tAEB, tAES, _entLogin, Saldo.data, _carriersProductos, carriers, NumerosFrecuentes.data, activaAI));
                 activaAI.VMActivaAI(activityIPrincipal, gridPrincipalActivity, "off");
@@ -97,11 +95,9 @@ namespace TAE.Views
                     return;
                 }
 
-                List<EntCarriersDatos> carriers = new List<EntCarriersDatos>();
-                carriers = tAEB.CarriersDatos(_carriersProductos, "1");
+                List<EntCarriersDatos> carriers = tAEB.CarriersDatos(_carriersProductos, "1");
 
-                GenericReponse NumerosFrecuentes = new GenericReponse();
-                NumerosFrecuentes = await tAEB.NumerosFrecuentes(_entLogin.usuario, _entLogin.contrasena);
+                GenericReponse NumerosFrecuentes = await tAEB.NumerosFrecuentes(_entLogin.usuario, _entLogin.contrasena);
                 await Navigation.PushAsync(new PaquetesDatosView(tAEB, tAES, _entLogin, Saldo.data, _carriersProductos, carriers, NumerosFrecuentes.data, activaAI));
                 activaAI.VMActivaAI(activityIPrincipal, gridPrincipalActivity, "off");
 
@@ -156,8 +152,7 @@ namespace TAE.Views
 
                 activaAI.VMActivaAI(activityIPrincipal, gridPrincipalActivity, "on");
                 //Depositos
-                List<EntDeposito> response = new List<EntDeposito>();
-                response = await tAES.Depositos(_entLogin.usuario, _entLogin.contrasena);
+                List<EntDeposito> response = await tAES.Depositos(_entLogin.usuario, _entLogin.contrasena);
 
                 if (response == null)
                 {
@@ -167,8 +162,7 @@ namespace TAE.Views
                 }
 
 
-                List<Bancos> bancos = new List<Bancos>();
-                bancos = tAEB.Bancos(response);
+                List<Bancos> bancos = tAEB.Bancos(response);
 
                 GenericReponseString Saldo = await tAEB.Saldo(_entLogin.usuario, _entLogin.contrasena);
 
@@ -179,8 +173,7 @@ namespace TAE.Views
                     return;
                 }
 
-                GenericReponse responseRFC = new GenericReponse();
-                responseRFC = await tAEB.RFC(_entLogin.usuario, _entLogin.contrasena,"");
+                GenericReponse responseRFC = await tAEB.RFC(_entLogin.usuario, _entLogin.contrasena,"");
 
                 if (responseRFC.statusCode != 200) { 
                     activaAI.VMActivaAI(activityIPrincipal, gridPrincipalActivity, "off");
@@ -188,8 +181,7 @@ namespace TAE.Views
                     return;
                 }
 
-                GenericReponse responseCFDI = new GenericReponse();
-                responseCFDI = await tAEB.CFDI(_entLogin.usuario, _entLogin.contrasena, "");
+                GenericReponse responseCFDI = await tAEB.CFDI(_entLogin.usuario, _entLogin.contrasena, "");
 
                 if (responseCFDI.statusCode != 200)
                 {
@@ -199,8 +191,7 @@ namespace TAE.Views
                 }
 
 
-                GenericReponse responseFORMAPAGO = new GenericReponse();
-                responseFORMAPAGO = await tAEB.FORMAPAGO(_entLogin.usuario, _entLogin.contrasena, "");
+                GenericReponse responseFORMAPAGO = await tAEB.FORMAPAGO(_entLogin.usuario, _entLogin.contrasena, "");
 
                 if (responseFORMAPAGO.statusCode != 200)
                 {
@@ -211,8 +202,7 @@ namespace TAE.Views
 
         DateTime now = DateTime.Now;
 
-                GenericReponse responseReporteDeposito = new GenericReponse();
-                responseReporteDeposito = await tAEB.ReporteDeposito(_entLogin.usuario, _entLogin.contrasena, now);
+                GenericReponse responseReporteDeposito = await tAEB.ReporteDeposito(_entLogin.usuario, _entLogin.contrasena, now);
 
 
 
@@ -238,8 +228,7 @@ namespace TAE.Views
             {
                 activaAI.VMActivaAI(activityIPrincipal, gridPrincipalActivity, "on");
                 DateTime today = DateTime.Now;
-                GenericReponse responseReporte = new GenericReponse();
-                responseReporte = await tAEB.ReporteTransacciones(_entLogin.usuario, _entLogin.contrasena, today, "");
+                GenericReponse responseReporte = await tAEB.ReporteTransacciones(_entLogin.usuario, _entLogin.contrasena, today, "");
 
                 List<EntReporteTransacciones>? reporte = new List<EntReporteTransacciones>();
 

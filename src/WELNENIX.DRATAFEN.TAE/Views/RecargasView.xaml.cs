@@ -42,9 +42,8 @@ public partial class RecargasView : ContentPage
 		var item = pckRecargas.SelectedIndex;
 		var sCarrier = pckRecargas.Items[item];
 
-		List<EntProductos> mProductos = new List<EntProductos>();
 
-		mProductos = tAEB.ProductosCarrier(sCarrier.ToString(), _carriersProductos,"0");
+		List<EntProductos> mProductos = tAEB.ProductosCarrier(sCarrier.ToString(), _carriersProductos,"0");
 		pckRecargasMonto.SelectedItem = null;
 		pckRecargasMonto.ItemsSource = mProductos;
 		pckRecargasMonto.ItemDisplayBinding = new Binding("EtiquetaProducto");
@@ -108,7 +107,6 @@ public partial class RecargasView : ContentPage
 			}
 
 			var item = pckRecargasFrecuentes.SelectedIndex;
-			var sItem = pckRecargasFrecuentes.ItemsSource[item];
 			var numeroSeleccionado = pckRecargasFrecuentes.Items[item];
 			entryRecargasCelular.Text = numeroSeleccionado.ToString();
 			entryRecargasConfirmaCel.Text = numeroSeleccionado.ToString();
@@ -150,9 +148,8 @@ public partial class RecargasView : ContentPage
 			}
 
 
-			List<EntProductos> mProductos = new List<EntProductos>();
 
-			mProductos = tAEB.Productos(lResp[2].Valor.ToString(), _carriersProductos,"0");
+			List<EntProductos> mProductos = tAEB.Productos(lResp[2].Valor.ToString(), _carriersProductos,"0");
 
 			pckRecargasMonto.SelectedItem = null;
 			pckRecargasMonto.ItemsSource = mProductos;
@@ -225,8 +222,7 @@ public partial class RecargasView : ContentPage
 
 				if (ckbRecargasNumeroFrecuente.IsChecked == true)
 				{
-					GenericReponseString respuestaFrecuentes = new GenericReponseString();
-					respuestaFrecuentes = await tAES.IngresaNumeroFrecuente(_entLogin.usuario, _entLogin.contrasena, entryRecargasCelular.Text);
+					GenericReponseString respuestaFrecuentes = await tAES.IngresaNumeroFrecuente(_entLogin.usuario, _entLogin.contrasena, entryRecargasCelular.Text);
 
 					if (respuestaFrecuentes.statusCode != 200)
 					{
@@ -240,8 +236,7 @@ public partial class RecargasView : ContentPage
 				string sSku = lRMonto[4].Valor.ToString();
 				string sMontoSku = lRMonto[3].Valor.ToString();
 
-				GenericReponse resRecarga = new GenericReponse();
-				resRecarga = await tAES.IngresaRecarga(_entLogin.usuario, _entLogin.contrasena, sSku, entryRecargasCelular.Text, sMontoSku, Convert.ToInt32(codigoVerificacion));
+				GenericReponse resRecarga = await tAES.IngresaRecarga(_entLogin.usuario, _entLogin.contrasena, sSku, entryRecargasCelular.Text, sMontoSku, Convert.ToInt32(codigoVerificacion));
 
 				if (resRecarga.statusCode != 200)
 				{
@@ -263,9 +258,8 @@ public partial class RecargasView : ContentPage
 				var item = pckRecargas.SelectedIndex;
 				var sCarrier = pckRecargas.Items[item];
 
-				List<EntProductos> mProductos = new List<EntProductos>();
 
-				mProductos = tAEB.ProductosCarrier(sCarrier.ToString(), _carriersProductos, "0");
+				List<EntProductos> mProductos = tAEB.ProductosCarrier(sCarrier.ToString(), _carriersProductos, "0");
 				pckRecargasMonto.SelectedItem = null;
 				pckRecargasMonto.ItemsSource = mProductos;
 				pckRecargasMonto.ItemDisplayBinding = new Binding("EtiquetaProducto");

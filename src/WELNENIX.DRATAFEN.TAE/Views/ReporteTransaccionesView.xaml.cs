@@ -99,8 +99,7 @@ namespace WELNENIX.DRATAFEN.TAE.Views
                 stckReporteTranDatos.HeightRequest = 0;
                 stckReporteTranDatos.WidthRequest = 0;
                 DateTime fecha = dtpkrReporteTranFecha.Date;
-                GenericReponse responseReporte = new GenericReponse();
-                responseReporte = await tAEB.ReporteTransacciones(_entLogin.usuario, _entLogin.contrasena, fecha, entryReporteTranCelular.Text == null ? "" : entryReporteTranCelular.Text);
+                GenericReponse responseReporte = await tAEB.ReporteTransacciones(_entLogin.usuario, _entLogin.contrasena, fecha, entryReporteTranCelular.Text == null ? "" : entryReporteTranCelular.Text);
                 entryReporteTranCelular.Text = null;
                 if (responseReporte.statusCode != 200)
                 {

@@ -22,12 +22,11 @@ public partial class ResultadoRecargasView : ContentPage
 	{
         InitializeComponent();
         tAEB = _tAEB;
-		EntRecarga recarga = new EntRecarga();
         _sCompania = sCompania;
         _sMonto = sMonto;
         this.activaAI = activaAI;
         _entLogin = entLogin;
-        recarga = resRecarga.data;
+        EntRecarga recarga = resRecarga.data;
         _recarga = recarga;
         switch (resRecarga.data.rcode)
         {

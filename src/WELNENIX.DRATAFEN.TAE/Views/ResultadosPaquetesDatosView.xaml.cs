@@ -28,7 +28,7 @@ public partial class ResultadosPaquetesDatosView : global::Microsoft.Maui.Contro
     {
         InitializeComponent();
         this.tAEB = _tAEB;
-        EntRecarga oRecarga = new EntRecarga();
+        EntRecarga oRecarga;
         _sCompania = sCompania;
         this._sMonto = sMonto;
         this.activaAI = activaAI;
@@ -111,13 +111,12 @@ public partial class ResultadosPaquetesDatosView : global::Microsoft.Maui.Contro
         try
         {
             activaAI.VMActivaAI(activityIResultados, gridResultadosActivity, "on");
-            string result = await DisplayPromptAsync("Correo Electrónico", "Ingresa correo electrónico", "Aceptar", "Cancelar", initialValue: "", maxLength: -1, keyboard: null);
-            if (result == null)
+            string correo = await DisplayPromptAsync("Correo Electrónico", "Ingresa correo electrónico", "Aceptar", "Cancelar", initialValue: "", maxLength: -1, keyboard: null);
+            if (correo == null)
             {
                 activaAI.VMActivaAI(activityIResultados, gridResultadosActivity, "off");
                 return;
             }
-            var correo = result;
             if (correo.Length > 7)
             {
                 if (!tAEB.verificaCorreo(correo))
@@ -147,9 +146,8 @@ public partial class ResultadosPaquetesDatosView : global::Microsoft.Maui.Contro
                 return;
             }
         }
-        catch (Exception ex)
+        catch (Exception)
         {
-            var mensaje = ex.Message.ToString();
             activaAI.VMActivaAI(activityIResultados, gridResultadosActivity, "off");
             await DisplayAlert("Precaucion", "Hubo un error, reportarlo a sistemas", "Aceptar");
         }
