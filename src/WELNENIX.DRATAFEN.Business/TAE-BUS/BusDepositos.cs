@@ -104,7 +104,7 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
                     return busResponse.BError400d("Error en balance, reportar a sistemas");
                 }
                 string[] responseSplit = Regex.Split(entResponseString.data, "<valor>");
-                string[] responseString = new string[7];
+                string[] responseString;
                 List<EntReporteDeposito> entReporteDepositos = new List<EntReporteDeposito>();
                 if (responseSplit.Length > 1)
                 {

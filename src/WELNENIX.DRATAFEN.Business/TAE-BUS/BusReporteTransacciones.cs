@@ -47,7 +47,7 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
                 string[] arrResultados = Regex.Split(respuesta.data, "<valor>");
                 numeroDatos = arrResultados.Length;
 
-                string[] splitLimpios = new string[6];
+                string[] splitLimpios;
 
                 if (numeroDatos > 1)
                 {

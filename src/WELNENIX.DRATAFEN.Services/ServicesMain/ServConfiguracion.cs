@@ -29,7 +29,7 @@ namespace WELNENIX.DRATAFEN.Services.ServicesMain
             BasicHttpBinding result = new BasicHttpBinding();
             result.MaxBufferSize = int.MaxValue;
             result.ReaderQuotas = XmlDictionaryReaderQuotas.Max;
-            result.MaxReceivedMessageSize = 2147483647;
+            result.MaxReceivedMessageSize = int.MaxValue;
             result.AllowCookies = true;
             result.Security.Mode = direccion.StartsWith("https", StringComparison.OrdinalIgnoreCase) ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None;
             return result;

@@ -170,7 +170,7 @@ namespace WELNENIX.DRATAFEN.Services.TAES
         {
             try
             {
-                return servResponse.SSuccess200d((dynamic)_sData);
+                return servResponse.SSuccess200d(_sData);
             }
             catch
             {
