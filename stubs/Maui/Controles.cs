@@ -1,5 +1,5 @@
 // Stand-in for the MAUI framework: the controls, layouts, brushes and bindings that the app's
-// pages use (Microsoft.Maui.Controls), Microsoft.Maui.Keyboard and the XAML file attribute.
+// pages use (Microsoft.Maui.Controls) and Microsoft.Maui.Keyboard.
 // Only the members the project calls, with plain behaviour; nothing draws: the phone
 // (MauiStub.Telefono) prints the element tree as text.
 using System.Collections;
@@ -13,17 +13,6 @@ namespace Microsoft.Maui
     public class Keyboard
     {
         internal Keyboard() { }
-    }
-}
-
-namespace Microsoft.Maui.Controls.Xaml
-{
-    /// <summary>Put by the XAML compiler on each generated page class.</summary>
-    [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
-    public sealed class XamlFilePathAttribute : Attribute
-    {
-        public XamlFilePathAttribute(string filePath) { FilePath = filePath; }
-        public string FilePath { get; }
     }
 }
 

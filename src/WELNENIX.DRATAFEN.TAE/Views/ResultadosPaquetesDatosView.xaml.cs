@@ -1,19 +1,15 @@
-#pragma warning disable
 namespace WELNENIX.DRATAFEN.TAE.Views;
 using System;
-using System.Diagnostics.CodeAnalysis;
 using Microsoft.Maui;
 using Microsoft.Maui.ApplicationModel.DataTransfer;
 using Microsoft.Maui.Controls;
-using Microsoft.Maui.Controls.Xaml;
 using WELNENIX.DRATAFEN.Entities;
 using WELNENIX.DRATAFEN.Entities.TAEE;
 using WELNENIX.DRATAFEN.Business.TAE_BUS;
 /// <summary>
 /// 09/2024: Vista para mostrar los datos del resultado de la recarga de paquetes de datos
 /// </summary>
-[global::Microsoft.Maui.Controls.Xaml.XamlFilePathAttribute("Views\\ResultadosPaquetesDatosView.xaml")]
-public partial class ResultadosPaquetesDatosView : global::Microsoft.Maui.Controls.ContentPage
+public partial class ResultadosPaquetesDatosView : ContentPage
 {
     private readonly ITAEB tAEB;
     private readonly ActivaAI activaAI;
