@@ -4,8 +4,11 @@ namespace WELNENIX.DRATAFEN.TAE
     {
         public Par(T1 nombre, T2 valor)
         {
+            Nombre = nombre;
             Valor = valor;
         }
+
+        public T1 Nombre { get; }
 
         public T2 Valor { get; }
     }

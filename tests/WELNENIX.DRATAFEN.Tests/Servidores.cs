@@ -76,10 +76,16 @@ public abstract class PruebaConServidores : IAsyncLifetime
 
     public virtual async Task InitializeAsync()
     {
-        servidor = await ServidorTae.IniciarAsync(Path.Combine(AppContext.BaseDirectory, "datos.json"));
+        await IniciarServidor(Path.Combine(AppContext.BaseDirectory, "datos.json"));
+        servicios = MauiProgram.CreateMauiApp().Services;
+    }
+
+    // Starts the stand-in back office with the state in rutaDatos and points the app at it.
+    protected async Task IniciarServidor(string rutaDatos)
+    {
+        servidor = await ServidorTae.IniciarAsync(rutaDatos);
         ServConfiguracion.direccionAppDESK = servidor.Url + "/appDesktop/appDesk.asmx";
         ServConfiguracion.direccionNetPay = servidor.Url + "/Transact/NetPay.asmx";
-        servicios = MauiProgram.CreateMauiApp().Services;
     }
 
     public virtual async Task DisposeAsync()

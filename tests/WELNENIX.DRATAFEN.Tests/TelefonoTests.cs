@@ -88,6 +88,7 @@ public class TelefonoTests : PruebaDelTelefono
         Assert.Contains("pckRecargasMonto: $20 | >$50< | $100", pantalla);
         Assert.Contains("entryRecargasConfirmaCel [5512345678]", pantalla);
         Assert.DoesNotContain("Recargar [off]", pantalla);
+        Assert.DoesNotContain("(cargando)", Ejecutar("pick pckRecargasFrecuentes -1"));
         Assert.Contains("¿Desea recargar $50 de Movistar al número: 5587654321?", Ejecutar("type entryRecargasCelular 5587654321", "type entryRecargasConfirmaCel 5587654321", "check ckbRecargasNumeroFrecuente", "tap btnRecargasRecargar"));
         pantalla = Ejecutar("ok", "answer 1234");
         Assert.StartsWith("== ResultadoRecargasView", pantalla);
@@ -117,6 +118,7 @@ public class TelefonoTests : PruebaDelTelefono
         Entrar("demo", "demo1234");
         string pantalla = Ejecutar("tap btnPrincipalPaquetesDatos", "pick pckPaquetesDatos 2");
         Assert.Contains("pckPaquetesDatosMonto: >1GB 7 días $50< | 2GB 15 días $100", pantalla);
+        Assert.DoesNotContain("(cargando)", Ejecutar("pick pckPaquetesDatosFrecuentes 0", "pick pckPaquetesDatosFrecuentes -1"));
         Assert.Contains("(btnPaquetesDatosRecargar) Recargar [off]", Ejecutar("type entryPaquetesDatosCelular 5511223344", "type entryPaquetesDatosConfirmaCel 5511223344", "type entryPaquetesDatosCelular ", "type entryPaquetesDatosConfirmaCel "));
         pantalla = Ejecutar("pick pckPaquetesDatosMonto 1", "type entryPaquetesDatosCelular 5511223344", "type entryPaquetesDatosConfirmaCel 5511223344", "tap btnPaquetesDatosRecargar", "ok", "answer 1234");
         Assert.StartsWith("== ResultadosPaquetesDatosView", pantalla);
@@ -130,6 +132,18 @@ public class TelefonoTests : PruebaDelTelefono
         Assert.DoesNotContain("(cargando)", pantalla);
         await tAES.ConfiguracioPassword("demo", "nueva5678", "demo1234");
         Assert.Contains("lblPaquetesDatosSaldo: $900.00", Ejecutar("tap btnPaquetesDatosVolver"));
+    }
+
+    [Fact]
+    public async Task Paquete_sin_subindice_alerta()
+    {
+        // the back office sends Movistar's data packages without their sub-index
+        string datos = Path.Combine(Path.GetTempPath(), "datos-" + Guid.NewGuid() + ".json");
+        File.WriteAllText(datos, File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "datos.json")).Replace("\"Movistar Internet\", \"SubindiceDato\": 1", "\"Movistar Internet\""));
+        await servidor.DisposeAsync();
+        await IniciarServidor(datos);
+        Entrar("demo", "demo1234");
+        Assert.Contains("ALERTA: Alerta — Hubo un problema con los Subindice montos, contacte a soporte", Ejecutar("tap btnPrincipalPaquetesDatos", "pick pckPaquetesDatos 2"));
     }
 
     [Fact]
@@ -154,6 +168,12 @@ public class TelefonoTests : PruebaDelTelefono
         string pantalla = Ejecutar("tap btnPrincipalCorteDia");
         Assert.Contains("lblCorteDiaSaldoInicial: $1,000.00\nlblCorteDiaAbonoCompra: $500.00\nlblAbonoDiaComision: $15.00\nlblCorteDiaImporteVenta: -$20.00\nlblCorteDiaSaldoActual: $1,495.00", pantalla);
         Assert.StartsWith("== PrincipalView", Ejecutar("tap btnCorteDiaVolver"));
+        // a balance below one keeps its leading zero
+        for (int i = 0; i < 5; i++)
+            await tAES.IngresaRecarga("tienda2", "clave2222", "TEL100", "5512345678", "$100", 2222);
+        Ejecutar("tap btnPrincipalSalir");
+        Entrar("tienda2", "clave2222");
+        Assert.Contains("lblCorteDiaSaldoActual: $0.00", Ejecutar("tap btnPrincipalCorteDia"));
     }
 
     [Fact]

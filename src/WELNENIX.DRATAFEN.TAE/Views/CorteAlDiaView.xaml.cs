@@ -21,11 +21,11 @@ public partial class CorteAlDiaView : ContentPage
         _aBalance = aBalance;
         this.activaAI = activaAI;
         _entLogin = entLogin;
-        lblCorteDiaSaldoInicial.Text = "$" + (double.Parse(aBalance[1])).ToString("#,#.#0");
+        lblCorteDiaSaldoInicial.Text = "$" + (double.Parse(aBalance[1])).ToString("#,#0.#0");
         lblCorteDiaAbonoCompra.Text = "$" + (double.Parse(aBalance[2])).ToString("#,#0.#0");
         lblAbonoDiaComision.Text = "$" + (double.Parse(aBalance[3])).ToString("#,#0.#0");
         lblCorteDiaImporteVenta.Text = "$" + (double.Parse(aBalance[4])).ToString("#,#0.#0");
-        lblCorteDiaSaldoActual.Text = "$" + (double.Parse(aBalance[5])).ToString("#,#.#0");
+        lblCorteDiaSaldoActual.Text = "$" + (double.Parse(aBalance[5])).ToString("#,#0.#0");
         if (double.Parse(aBalance[4], CultureInfo.InvariantCulture) > 0)
         {
             lblCorteDiaImporteVenta.TextColor = Colors.Red;

@@ -111,7 +111,7 @@ public partial class PaquetesDatosView : ContentPage
                 activaAI.VMActivaAI(activityIPaqueteDatos, gridPaqueteDatosActivity, "off");
                 return;
             }
-            string sIndice = todosLosPares[5].Valor.ToString();
+            string sIndice = todosLosPares[5].Valor?.ToString();
             if (sIndice == null)
             {
                 await DisplayAlert("Alerta", "Hubo un problema con los Subindice montos, contacte a soporte", "Aceptar");
@@ -173,6 +173,7 @@ public partial class PaquetesDatosView : ContentPage
             activaAI.VMActivaAI(activityIPaqueteDatos, gridPaqueteDatosActivity, "on");
             if (pckPaquetesDatosFrecuentes.SelectedIndex < 0)
             {
+                activaAI.VMActivaAI(activityIPaqueteDatos, gridPaqueteDatosActivity, "off");
                 return;
             }
             var pckSeleccionaDatos = pckPaquetesDatosFrecuentes.SelectedIndex;

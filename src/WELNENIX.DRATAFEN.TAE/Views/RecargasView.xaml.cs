@@ -103,6 +103,7 @@ public partial class RecargasView : ContentPage
 			activaAI.VMActivaAI(activityIRecargas, gridRecargasActivity, "on");
 			if (pckRecargasFrecuentes.SelectedIndex < 0)
 			{
+				activaAI.VMActivaAI(activityIRecargas, gridRecargasActivity, "off");
 				return;
 			}
 
