@@ -33,10 +33,11 @@ public class CapasTests : PruebaConServidores
         Assert.Equal(0, ConexionesAbiertas());
     }
 
-    // Connections that the app still holds open to the stand-in back office.
-    private int ConexionesAbiertas()
+    // Connections that the app still holds open to the stand-in back office (or to another port).
+    private int ConexionesAbiertas() => ConexionesAbiertas(new Uri(servidor.Url).Port);
+
+    private int ConexionesAbiertas(int puerto)
     {
-        int puerto = new Uri(servidor.Url).Port;
         return IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections().Count(c => c.RemoteEndPoint.Port == puerto && c.State == TcpState.Established);
     }
 
@@ -156,6 +157,7 @@ public class CapasTests : PruebaConServidores
         Assert.True(tAEB.correoFormato1("cliente@tienda.example", "Transaccion Exitosa", "Telcel", "123456", "$50", "5512345678", "123456"));
         string correo = Directory.GetFiles(Path.Combine(servidores.Maildir, "new")).Select(File.ReadAllText).Last(c => c.Contains("cliente@tienda.example"));
         Assert.Contains("Ticket: Recarga Tiempo Aire", correo);
+        Assert.Equal(0, ConexionesAbiertas(EntConfiguracion.puertoCorreo));
     }
 
     [Fact]

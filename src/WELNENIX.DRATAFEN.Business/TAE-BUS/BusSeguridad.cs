@@ -16,12 +16,12 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
         {
             try
             {
-                Aes aes = Aes.Create();
+                using Aes aes = Aes.Create();
 
                 aes.Key = System.Text.Encoding.UTF8.GetBytes(Llave);
                 aes.IV = new byte[16];
 
-                ICryptoTransform criptoTransform = aes.CreateEncryptor(aes.Key, aes.IV);
+                using ICryptoTransform criptoTransform = aes.CreateEncryptor(aes.Key, aes.IV);
                 byte[] byte_datos = System.Text.Encoding.UTF8.GetBytes(dato);
                 return Convert.ToBase64String(criptoTransform.TransformFinalBlock(byte_datos, 0, byte_datos.Length));
             }
@@ -42,11 +42,11 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
             {
                 try
                 {
-                    Aes aes = Aes.Create();
+                    using Aes aes = Aes.Create();
 
                     aes.Key = System.Text.Encoding.UTF8.GetBytes(Llave);
                     aes.IV = new byte[16];
-                    ICryptoTransform criptoTransform = aes.CreateDecryptor(aes.Key, aes.IV);
+                    using ICryptoTransform criptoTransform = aes.CreateDecryptor(aes.Key, aes.IV);
                     byte[] data_byte = Convert.FromBase64String(dato);
                     byte[] bytes_decryptos = criptoTransform.TransformFinalBlock(data_byte, 0, data_byte.Length);
                     return System.Text.Encoding.UTF8.GetString(bytes_decryptos);

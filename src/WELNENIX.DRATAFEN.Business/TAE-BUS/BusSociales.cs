@@ -37,8 +37,8 @@ namespace WELNENIX.DRATAFEN.Business.TAE_BUS
             string sColorCabecera = "#0B0B3B";
             try
             {
-                MailMessage mail = new MailMessage();
-                SmtpClient smtpClient = new SmtpClient(EntConfiguracion.smtpClienteCorreo);
+                using MailMessage mail = new MailMessage();
+                using SmtpClient smtpClient = new SmtpClient(EntConfiguracion.smtpClienteCorreo);
 
                 mail.From = new MailAddress(EntConfiguracion.remitenteCorreo);
                 mail.IsBodyHtml = true;
